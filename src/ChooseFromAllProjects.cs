@@ -37,15 +37,19 @@ namespace Choose_from_all_projects
         private System.Windows.Forms.Button BT_DownloadSpotifyPlaylist;
         
         /// <summary>
-        /// Base folder for external tools started as separate programs.
+        /// Base folder for external tools started as separate programs, from the environment
+        /// variable TOOLS_PATH when it is set.
         /// </summary>
-        private static string projectPath = @"C:\Tools";
+        private static string projectPath = Environment.GetEnvironmentVariable("TOOLS_PATH") ?? @"C:\Tools";
         public ChooseFromAllProjects()
         {
             InitializeComponent();
+            // The window handle is made here, on the UI thread, before the dispatch thread uses it.
+            CreateHandle();
 
-            // The dispatch loop runs on its own STA thread because it shows modal dialogs. As a
-            // background thread, it does not keep the process alive after the main window closes.
+            // The dispatch loop runs on its own STA thread and waits there for each tool; the modal
+            // dialogs are shown on the UI thread through Invoke. As a background thread, it does
+            // not keep the process alive after the main window closes.
             System.Threading.Thread OnlyOneDialog = new System.Threading.Thread(this.OnlyOneDialog);
             OnlyOneDialog.SetApartmentState(System.Threading.ApartmentState.STA);
             OnlyOneDialog.IsBackground = true;
@@ -76,20 +80,20 @@ namespace Choose_from_all_projects
 
 
         /// <summary>
-        /// Runs forever, polling every 100 ms while idle. Every branch blocks until its tool
+        /// Runs forever, polling every 100 ms while idle. Every other branch blocks until its tool
         /// closes, then the state is reset to Kein so the launcher becomes visible again.
         /// </summary>
         private void OnlyOneDialog()
         {
             while (true)
             {
-                // The launcher is visible only in the idle state.
-                this.Visible = this.state == DisplayState.Kein;
+                // The launcher is visible only in the idle state; the UI thread sets it.
+                this.Invoke((Action)(() => this.Visible = this.state == DisplayState.Kein));
                 switch (this.state)
                 {
                     case DisplayState.Kein:
                         System.Threading.Thread.Sleep(100);
-                        break;
+                        continue;
                     case DisplayState.DeleteFilesWithSpecificPattern:
                         // Starts the external program and blocks until it exits, so only one tool
                         // is open at a time.
@@ -98,13 +102,13 @@ namespace Choose_from_all_projects
                     case DisplayState.DownloadVideoFromUrl:
                         // The same form instances are reused for every opening, so field values
                         // persist between uses.
-                        this.DownlVidURL.ShowDialog();
+                        this.Invoke((Action)(() => this.DownlVidURL.ShowDialog()));
                         break;
                     case DisplayState.DownloadSpotifyPlaylistFromUrl:
-                        this.DownloadSpotifyPlaylist.ShowDialog();
+                        this.Invoke((Action)(() => this.DownloadSpotifyPlaylist.ShowDialog()));
                         break;
                     case DisplayState.PipeDirectoryThroughFfmpeg:
-                        this.PipeDirFfmpeg.ShowDialog();
+                        this.Invoke((Action)(() => this.PipeDirFfmpeg.ShowDialog()));
                         break;
                 };
                 this.state = DisplayState.Kein;

@@ -112,13 +112,12 @@ namespace Choose_from_all_projects
                         }
                     }
                 }
-                // Values picked through the folder dialogs take priority. The text boxes are only
-                // read when the matching field is still null.
-                if (ytdlPath == null && TB_Fbd_Youtubedl.TextLength != 0)
+                // The text boxes are read on every Start; the folder dialogs write into them too.
+                if (TB_Fbd_Youtubedl.TextLength != 0)
                     ytdlPath = TB_Fbd_Youtubedl.Text;
                 if ( targetPath == null && TB_Fbd_Output.TextLength != 0)
                     targetPath = TB_Fbd_Output.Text;
-                if ( ffmpegPath == null && TB_Fbd_FfmpegDirectory.TextLength != 0)
+                if (TB_Fbd_FfmpegDirectory.TextLength != 0)
                     ffmpegPath = TB_Fbd_FfmpegDirectory.Text;
                 
                 if (!Directory.Exists(ytdlPath))
@@ -137,7 +136,7 @@ namespace Choose_from_all_projects
 
                 if (!Directory.Exists(ffmpegPath))
                 {
-                    MessageBox.Show("Please insert a valid Path to Ffmpeg!", "wrong youtube-dl-Path");
+                    MessageBox.Show("Please insert a valid Path to Ffmpeg!", "wrong ffmpeg-Path");
                     return false;
                 }
                 // All three ffmpeg executables are required, even though only the folder is passed
@@ -323,12 +322,11 @@ namespace Choose_from_all_projects
         }
 
         /// <summary>
-        /// Uses ytdlPath directly, so it depends on a path chosen in the dialog or set by an
-        /// earlier Start.
+        /// Uses the yt-dlp folder in its text box, so it works before any Start.
         /// </summary>
         private void BT_Update_Click(object sender, EventArgs e)
         {
-            Execute("& '" + QuoteForPowerShell(ytdlPath) + "\\yt-dlp.exe' -U");
+            Execute("& '" + QuoteForPowerShell(TB_Fbd_Youtubedl.Text) + "\\yt-dlp.exe' -U");
         }
 
         /// <summary>

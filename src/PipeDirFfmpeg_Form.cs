@@ -38,9 +38,8 @@ namespace Choose_from_all_projects
                 return false;
             }
 
-            // ffmpegDirectory is taken from the text box only while still null, so once a Start
-            // has run, later edits to the Ffmpeg Directory box are not picked up.
-            if (ffmpegDirectory == null && TB_FfmpegDirectory.TextLength != 0)
+            // ffmpegDirectory is taken from the text box on every Start, so later edits are used.
+            if (TB_FfmpegDirectory.TextLength != 0)
                 ffmpegDirectory = TB_FfmpegDirectory.Text;
 
             if (TB_fileExtension.TextLength != 0)
