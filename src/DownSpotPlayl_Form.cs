@@ -52,7 +52,7 @@ namespace DownloadSpotifyPlaylist
             }
 
             targetPath = TB_Output.Text;
-            if (TB_Output.TextLength == 0 || !Directory.Exists(targetPath))
+            if (!Directory.Exists(targetPath))
             {
                 MessageBox.Show("The output Directory does not exist!", "wrong output Directory");
                 return false;

@@ -33,9 +33,10 @@ namespace Choose_from_all_projects.Tests
             Ui.Set(form, "TB_Fbd_Output", output);
             Ui.Click(form, "BT_Start");
             Assert.True(Ui.WaitFor(() => File.Exists(output + "/Clip.mp4")));
-            Assert.Contains("bestvideo + bestaudio[ext = m4a] / bestvideo + bestaudio / best", Args());
-            Assert.Contains("--merge-output-format", Args());
-            Assert.Equal("https://example.com/watch?v=abc", Args()[Args().Length - 1]);
+            string[] args = Args();
+            Assert.Contains("bestvideo + bestaudio[ext = m4a] / bestvideo + bestaudio / best", args);
+            Assert.Contains("--merge-output-format", args);
+            Assert.Equal("https://example.com/watch?v=abc", args[args.Length - 1]);
             Ui.Do(form.Dispose);
         }
 
@@ -50,8 +51,9 @@ namespace Choose_from_all_projects.Tests
             Ui.Set(form, "TB_Fbd_Output", output);
             Ui.Click(form, "BT_Start");
             Assert.True(Ui.WaitFor(() => File.Exists(output + "/Clip.mp3")));
-            Assert.Equal(new[] { "-x", "--audio-format", "mp3" }, new[] { Args()[0], Args()[1], Args()[2] });
-            Assert.Equal(new[] { "-a", links }, new[] { Args()[Args().Length - 2], Args()[Args().Length - 1] });
+            string[] args = Args();
+            Assert.Equal(new[] { "-x", "--audio-format", "mp3" }, new[] { args[0], args[1], args[2] });
+            Assert.Equal(new[] { "-a", links }, new[] { args[args.Length - 2], args[args.Length - 1] });
             Ui.Do(form.Dispose);
         }
 
