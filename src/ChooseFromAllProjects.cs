@@ -87,17 +87,28 @@ namespace Choose_from_all_projects
         {
             while (true)
             {
-                // The launcher is visible only in the idle state; the UI thread sets it.
-                this.Invoke((Action)(() => this.Visible = this.state == DisplayState.Kein));
-                switch (this.state)
+                // The launcher is visible only in the idle state; the UI thread sets it. The state is
+                // read once, so a click in between cannot open a tool while the launcher shows.
+                DisplayState current = this.state;
+                this.Invoke((Action)(() => this.Visible = current == DisplayState.Kein));
+                switch (current)
                 {
                     case DisplayState.Kein:
                         System.Threading.Thread.Sleep(100);
                         continue;
                     case DisplayState.DeleteFilesWithSpecificPattern:
                         // Starts the external program and blocks until it exits, so only one tool
-                        // is open at a time.
-                        Process.Start(projectPath + @"\DeleteFilesWithSpecificPattern\DeleteFilesWithSpecificPattern.exe").WaitForExit();
+                        // is open at a time. A program that cannot be started is reported, and the
+                        // launcher comes back.
+                        try
+                        {
+                            using (Process deleteTool = Process.Start(projectPath + @"\DeleteFilesWithSpecificPattern\DeleteFilesWithSpecificPattern.exe"))
+                                deleteTool.WaitForExit();
+                        }
+                        catch (Win32Exception)
+                        {
+                            this.Invoke((Action)(() => MessageBox.Show("No DeleteFilesWithSpecificPattern.exe", "DeleteFilesWithSpecificPattern not found")));
+                        }
                         break;
                     case DisplayState.DownloadVideoFromUrl:
                         // The same form instances are reused for every opening, so field values

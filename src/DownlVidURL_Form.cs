@@ -113,12 +113,10 @@ namespace Choose_from_all_projects
                     }
                 }
                 // The text boxes are read on every Start; the folder dialogs write into them too.
-                if (TB_Fbd_Youtubedl.TextLength != 0)
-                    ytdlPath = TB_Fbd_Youtubedl.Text;
+                ytdlPath = TB_Fbd_Youtubedl.Text;
                 if ( targetPath == null && TB_Fbd_Output.TextLength != 0)
                     targetPath = TB_Fbd_Output.Text;
-                if (TB_Fbd_FfmpegDirectory.TextLength != 0)
-                    ffmpegPath = TB_Fbd_FfmpegDirectory.Text;
+                ffmpegPath = TB_Fbd_FfmpegDirectory.Text;
                 
                 if (!Directory.Exists(ytdlPath))
                 {
@@ -206,6 +204,7 @@ namespace Choose_from_all_projects
             fBD.ShowDialog();
             TB_Fbd_Youtubedl.Text = fBD.SelectedPath;
             ytdlPath = fBD.SelectedPath;
+            fBD.Dispose();
         }
         [STAThread]
         private void BT_Fbd_Output_Click(object sender, EventArgs e)
@@ -219,6 +218,7 @@ namespace Choose_from_all_projects
             fBD.ShowDialog();
             TB_Fbd_Output.Text = fBD.SelectedPath;
             targetPath = fBD.SelectedPath;
+            fBD.Dispose();
         }
 
         [STAThread]
@@ -233,6 +233,7 @@ namespace Choose_from_all_projects
             fBD.ShowDialog();
             TB_Fbd_FfmpegDirectory.Text = fBD.SelectedPath;
             ffmpegPath = fBD.SelectedPath;
+            fBD.Dispose();
         }
 
         [STAThread]
@@ -242,10 +243,14 @@ namespace Choose_from_all_projects
             if (TB_URL.TextLength != 0)
                 oFD.CheckFileExists = true;
             else
-                oFD.InitialDirectory = Environment.SpecialFolder.MyComputer.ToString();
-            oFD.ShowDialog();
-            TB_URL.Text = oFD.FileName;
-            urlsFile = oFD.FileName;
+                oFD.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
+            // Cancel keeps what the box holds.
+            if (oFD.ShowDialog() == DialogResult.OK)
+            {
+                TB_URL.Text = oFD.FileName;
+                urlsFile = oFD.FileName;
+            }
+            oFD.Dispose();
         }
         /// <summary>
         /// Finds the new file by listing the target folder before and after the run. Any file that
@@ -273,16 +278,21 @@ namespace Choose_from_all_projects
             {
                 string path = filesAfter[0];
 
-                // Cuts the name one character before the first '[' so the space before the id is
-                // dropped. For example, "D:\out\Clip [id].mp4" becomes "D:\out\Clip" plus ".mp4",
-                // giving "D:\out\Clip.mp4".
-                int firstBracket = path.IndexOf('[') - 1;
-                // The extension is taken from the last '.' and includes the dot.
-                int extension = path.LastIndexOf(".");
-                string fileExtension = path.Substring(extension);
-                string remainingMinusBrackets = path.Substring(0, firstBracket);
+                // Cuts the name one character before the last '[' of the file name so the space
+                // before the id is dropped. For example, "D:\out\Clip [id].mp4" becomes "D:\out\Clip"
+                // plus ".mp4", giving "D:\out\Clip.mp4". A file name without '[', or one whose
+                // shorter name is already taken, is kept.
+                int firstBracket = path.LastIndexOf('[') - 1;
+                if (firstBracket > path.LastIndexOf(Path.DirectorySeparatorChar))
+                {
+                    // The extension is taken from the last '.' and includes the dot.
+                    int extension = path.LastIndexOf(".");
+                    string fileExtension = path.Substring(extension);
+                    string remainingMinusBrackets = path.Substring(0, firstBracket);
 
-                File.Move(path, remainingMinusBrackets + fileExtension);
+                    if (!File.Exists(remainingMinusBrackets + fileExtension))
+                        File.Move(path, remainingMinusBrackets + fileExtension);
+                }
             }
             else if (filesAfter.Count < 1)
                 MessageBox.Show("did not download anything, try again or a different link/file");
@@ -310,15 +320,15 @@ namespace Choose_from_all_projects
             tempThread.Start();
         }
         /// <summary>
-        /// Switching the audio checkbox replaces whatever output folder was typed with a fixed
-        /// music or video folder.
+        /// Switching the audio checkbox replaces whatever output folder was typed with the
+        /// user's music or video folder.
         /// </summary>
         private void CB_Audio_CheckedChanged(object sender, EventArgs e)
         {
             if (CB_Audio.Checked)
-                TB_Fbd_Output.Text = "C:\\Users\\Pririlor\\Music";
+                TB_Fbd_Output.Text = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic);
             else
-                TB_Fbd_Output.Text = "C:\\Users\\Pririlor\\Videos";
+                TB_Fbd_Output.Text = Environment.GetFolderPath(Environment.SpecialFolder.MyVideos);
         }
 
         /// <summary>
@@ -330,8 +340,8 @@ namespace Choose_from_all_projects
         }
 
         /// <summary>
-        /// Asks for confirmation only while a download thread is still alive. Answering No cancels
-        /// the close.
+        /// Asks for confirmation only while a download thread is still alive. Answering Yes lets the
+        /// close go on, and No cancels it.
         /// </summary>
         private void DownlVidURL_Form_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -339,7 +349,7 @@ namespace Choose_from_all_projects
             {
                 DialogResult r = MessageBox.Show("Download still running! \n \n Do you really want to close?", "Download still running!", MessageBoxButtons.YesNo);
                 if (r == System.Windows.Forms.DialogResult.Yes)
-                    this.Close();
+                    e.Cancel = false;
                 else if (r == System.Windows.Forms.DialogResult.No)
                     e.Cancel = true;
             }
@@ -465,7 +475,7 @@ namespace Choose_from_all_projects
             this.TB_Fbd_Output.Name = "TB_Fbd_Output";
             this.TB_Fbd_Output.Size = new System.Drawing.Size(183, 20);
             this.TB_Fbd_Output.TabIndex = 8;
-            this.TB_Fbd_Output.Text = "C:\\Users\\Pririlor\\Videos";
+            this.TB_Fbd_Output.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyVideos);
             // 
             // BT_Fbd_Output
             // 

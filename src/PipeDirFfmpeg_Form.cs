@@ -30,17 +30,22 @@ namespace Choose_from_all_projects
                 return false;
             }
 
-            // Plain string comparison, so the same folder written with different case or a
-            // trailing backslash passes this check.
-            if (TB_SourceDirectory.Text == TB_TargetDirectory.Text)
+            // Letter case and a trailing separator are ignored, so the same folder written either
+            // way is caught here.
+            if (string.Equals(TB_SourceDirectory.Text.TrimEnd('\\', '/'), TB_TargetDirectory.Text.TrimEnd('\\', '/'), StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.Show("Source and Target Directory have to be different!", "same directory");
                 return false;
             }
 
             // ffmpegDirectory is taken from the text box on every Start, so later edits are used.
-            if (TB_FfmpegDirectory.TextLength != 0)
-                ffmpegDirectory = TB_FfmpegDirectory.Text;
+            ffmpegDirectory = TB_FfmpegDirectory.Text;
+            // The folder must hold ffmpeg.exe, because the conversion thread starts it from there.
+            if (!File.Exists(ffmpegDirectory + "\\ffmpeg.exe"))
+            {
+                MessageBox.Show("No ffmpeg.exe", "ffmpeg not found");
+                return false;
+            }
 
             if (TB_fileExtension.TextLength != 0)
             {
@@ -94,24 +99,25 @@ namespace Choose_from_all_projects
         {
             if (Setup())
             {
-                // Conversions run on a background thread so the form stays responsive; it reads
-                // the fields set by Setup, and pressing Start again launches a second run in
-                // parallel.
+                // Conversions run on a background thread so the form stays responsive; it works on
+                // copies of the fields set by Setup, so pressing Start again launches a second run
+                // in parallel without changing the first.
+                string source = sourceDirectory, target = targetDirectory, ffmpeg = ffmpegDirectory, extension = fileExtension;
                 Thread thread = new Thread(() =>
                 {
                     // Only top-level files are taken, with no filter on type, so every file in the
                     // folder is handed to ffmpeg.
-                    string[] files = Directory.GetFiles(sourceDirectory);
+                    string[] files = Directory.GetFiles(source);
                     foreach (string file in files)
                     {
                         // starts ffmpeg.exe for every file individually,
                         // which copies the streams into the new container
                         var process = new Process();
-                        process.StartInfo.FileName = ffmpegDirectory + "\\ffmpeg.exe";
+                        process.StartInfo.FileName = ffmpeg + "\\ffmpeg.exe";
                         // The extension is appended as typed, so it must include the leading dot;
                         // "mp4" would produce "namemp4". "-c copy" copies streams without
                         // re-encoding, so the new container must support the source codecs.
-                        process.StartInfo.Arguments = "-i \"" + file + "\" -c copy \"" + targetDirectory + "\\" + Path.GetFileNameWithoutExtension(file) + fileExtension + "\"";
+                        process.StartInfo.Arguments = "-i \"" + file + "\" -c copy \"" + target + "\\" + Path.GetFileNameWithoutExtension(file) + extension + "\"";
                         process.StartInfo.CreateNoWindow = false;
                         process.Start();
                         // Waiting here runs the files one at a time instead of starting every
@@ -137,6 +143,7 @@ namespace Choose_from_all_projects
             // already holds.
             dialog.ShowDialog();
             TB_SourceDirectory.Text = dialog.SelectedPath;
+            dialog.Dispose();
         }
 
         private void BTN_FBD_TargetDirectory_Click(object sender, EventArgs e)
@@ -149,6 +156,7 @@ namespace Choose_from_all_projects
             dialog.ShowNewFolderButton = true;
             dialog.ShowDialog();
             TB_TargetDirectory.Text = dialog.SelectedPath;
+            dialog.Dispose();
         }
 
         private void BTN_FBD_FfmpegDirectory_Click(object sender, EventArgs e)
@@ -161,6 +169,7 @@ namespace Choose_from_all_projects
             dialog.ShowNewFolderButton = true;
             dialog.ShowDialog();
             TB_FfmpegDirectory.Text = dialog.SelectedPath;
+            dialog.Dispose();
         }
 
 

@@ -5,11 +5,12 @@ namespace Choose_from_all_projects.Tests
 {
     /// <summary>
     /// Runs through stubs/powershell.exe and pwsh, with a test-made yt-dlp.exe that records its
-    /// arguments and writes "Clip [abc].mp4", or ".mp3" with -x, into its working folder.
+    /// arguments and writes "Clip [abc].mp4", or ".mp3" with -x, into its working folder. The
+    /// output folder has a bracket in its name too.
     /// </summary>
     public class DownlVidURLTests
     {
-        readonly string ytdl = Ui.NewFolder(), ffmpeg = Ui.NewFolder(), output = Ui.NewFolder();
+        readonly string ytdl = Ui.NewFolder(), ffmpeg = Ui.NewFolder(), output = Directory.CreateDirectory(Ui.NewFolder() + "/out [1]").FullName;
 
         DownlVidURL_Form Form()
         {
@@ -37,6 +38,10 @@ namespace Choose_from_all_projects.Tests
             Assert.Contains("bestvideo + bestaudio[ext = m4a] / bestvideo + bestaudio / best", args);
             Assert.Contains("--merge-output-format", args);
             Assert.Equal("https://example.com/watch?v=abc", args[args.Length - 1]);
+            // The same link again: the shorter name is taken, so the new file keeps its own.
+            Ui.Click(form, "BT_Start");
+            Assert.True(Ui.WaitFor(() => File.Exists(output + "/Clip [abc].mp4")));
+            Assert.Equal(2, Ui.Do(() => Directory.GetFiles(output).Length));
             Ui.Do(form.Dispose);
         }
 
@@ -79,6 +84,9 @@ namespace Choose_from_all_projects.Tests
             Ui.Set(form, "TB_Fbd_Youtubedl", ytdl);
             Ui.Click(form, "BT_Start");
             Assert.True(Ui.WaitFor(() => File.Exists(output + "/Clip.mp4")));
+            Ui.Set(form, "TB_Fbd_Youtubedl", "");
+            Ui.Click(form, "BT_Start");
+            Ui.CloseMessage("wrong Youtubedl-Path");
             Ui.Do(form.Dispose);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Xunit;
 
 namespace Choose_from_all_projects.Tests
@@ -24,6 +25,25 @@ namespace Choose_from_all_projects.Tests
             Assert.True(Ui.WaitFor(() => !File.Exists(Path.Combine(folder, "old.tmp"))));
             Assert.True(File.Exists(Path.Combine(folder, "keep.txt")));
             Assert.True(Ui.WaitFor(() => Ui.Do(() => launcher.Visible)));
+        }
+
+        [Fact]
+        public void A_missing_delete_tool_is_reported_and_the_launcher_comes_back()
+        {
+            var launcher = Ui.Launcher;
+            var projectPath = typeof(ChooseFromAllProjects).GetField("projectPath", BindingFlags.NonPublic | BindingFlags.Static);
+            object tools = projectPath.GetValue(null);
+            projectPath.SetValue(null, Ui.NewFolder());
+            try
+            {
+                Ui.Click(launcher, "BTN_DeleteFilesWithSpecificPattern");
+                Ui.CloseMessage("DeleteFilesWithSpecificPattern not found");
+                Assert.True(Ui.WaitFor(() => Ui.Do(() => launcher.Visible)));
+            }
+            finally
+            {
+                projectPath.SetValue(null, tools);
+            }
         }
     }
 }

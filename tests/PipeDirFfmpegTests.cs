@@ -56,14 +56,19 @@ namespace Choose_from_all_projects.Tests
         }
 
         [Fact]
-        public void The_same_source_and_target_folder_shows_its_message_and_converts_nothing()
+        public void The_same_source_and_target_folder_or_no_ffmpeg_shows_its_message_and_converts_nothing()
         {
             File.WriteAllText(Path.Combine(source, "one.mp4"), "");
             var form = Form(Environment.GetEnvironmentVariable("TOOLS_PATH") + "/Ffmpeg");
             Ui.Set(form, "TB_TargetDirectory", source);
             Ui.Click(form, "BTN_Start");
             Ui.CloseMessage("same directory");
+            Ui.Set(form, "TB_TargetDirectory", target);
+            Ui.Set(form, "TB_FfmpegDirectory", source);
+            Ui.Click(form, "BTN_Start");
+            Ui.CloseMessage("ffmpeg not found");
             Assert.Equal(new[] { Path.Combine(source, "one.mp4") }, Directory.GetFiles(source));
+            Assert.Empty(Directory.GetFiles(target));
             Ui.Do(form.Dispose);
         }
     }

@@ -35,17 +35,33 @@ namespace Choose_from_all_projects.Tests
             return launcher;
         }
 
-        public static T Do<T>(Func<T> func) => (T)Launcher.Invoke(func);
+        /// <summary>What a click threw; in the program it would end the process.</summary>
+        static Exception thrown;
 
-        public static void Do(Action action) => Launcher.Invoke(action);
+        public static T Do<T>(Func<T> func)
+        {
+            T result = (T)Launcher.Invoke(func);
+            Exception clickError = thrown;
+            thrown = null;
+            if (clickError != null)
+                throw new Exception("a click threw", clickError);
+            return result;
+        }
+
+        public static void Do(Action action) => Do(() => { action(); return 0; });
 
         public static T Show<T>(Func<T> make) where T : Form => Do(() => { T form = make(); form.Show(); return form; });
 
         public static void Set(Form form, string box, string text) => Do(() => form.Controls[box].Text = text);
 
-        /// <summary>Clicks without waiting, since a click may block the UI thread.</summary>
+        /// <summary>Clicks without waiting, since a click may block the UI thread. What it throws
+        /// is thrown by the next Do.</summary>
         public static void Click(Form form, string button) =>
-            Launcher.BeginInvoke((Action)(() => ((Button)form.Controls[button]).PerformClick()));
+            Launcher.BeginInvoke((Action)(() =>
+            {
+                try { ((Button)form.Controls[button]).PerformClick(); }
+                catch (Exception e) { thrown = e; }
+            }));
 
         public static Form OpenForm(string text) =>
             Do(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == text && f.Visible));
