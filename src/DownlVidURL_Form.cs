@@ -24,7 +24,7 @@ namespace Choose_from_all_projects
         /// <summary>
         /// Starts as an empty thread so IsAlive can be read before any download has started.
         /// </summary>
-        private Thread tempThread;
+        private Thread powerShellThread;
         private System.Windows.Forms.Button BT_Start;
         private System.Windows.Forms.Label LB_URL;
         private System.Windows.Forms.TextBox TB_URL;
@@ -50,7 +50,7 @@ namespace Choose_from_all_projects
         {
             InitializeComponent();
 
-            tempThread = new Thread(() => { /*do nothing*/});
+            powerShellThread = new Thread(() => { /*do nothing*/});
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace Choose_from_all_projects
 
             Execute(arguments);
             // Waits here until the thread started by Execute has finished.
-            while (tempThread.IsAlive)
+            while (powerShellThread.IsAlive)
             {
                 /* do nothing, so it waits until the program has run */
             }
@@ -301,12 +301,12 @@ namespace Choose_from_all_projects
         }
         /// <summary>
         /// Runs the command in a visible PowerShell window, with the target folder as the working
-        /// directory so yt-dlp writes its output there. The thread is stored in tempThread so
+        /// directory so yt-dlp writes its output there. The thread is stored in powerShellThread so
         /// callers can poll it.
         /// </summary>
         private void Execute(string arguments)
         {
-            tempThread = new Thread(() =>
+            powerShellThread = new Thread(() =>
             {
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                 process.StartInfo.FileName = "powershell.exe";
@@ -317,7 +317,7 @@ namespace Choose_from_all_projects
                 process.WaitForExit();
                 process.Close();
             });
-            tempThread.Start();
+            powerShellThread.Start();
         }
         /// <summary>
         /// Switching the audio checkbox replaces whatever output folder was typed with the
@@ -345,7 +345,7 @@ namespace Choose_from_all_projects
         /// </summary>
         private void DownlVidURL_Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (tempThread.IsAlive)
+            if (powerShellThread.IsAlive)
             {
                 DialogResult r = MessageBox.Show("Download still running! \n \n Do you really want to close?", "Download still running!", MessageBoxButtons.YesNo);
                 if (r == System.Windows.Forms.DialogResult.Yes)
