@@ -282,13 +282,12 @@ namespace Choose_from_all_projects
                 // before the id is dropped. For example, "D:\out\Clip [id].mp4" becomes "D:\out\Clip"
                 // plus ".mp4", giving "D:\out\Clip.mp4". A file name without '[', or one whose
                 // shorter name is already taken, is kept.
-                int firstBracket = path.LastIndexOf('[') - 1;
-                if (firstBracket > path.LastIndexOf(Path.DirectorySeparatorChar))
+                int shortNameLength = path.LastIndexOf('[') - 1;
+                if (shortNameLength > path.LastIndexOf(Path.DirectorySeparatorChar))
                 {
                     // The extension is taken from the last '.' and includes the dot.
-                    int extension = path.LastIndexOf(".");
-                    string fileExtension = path.Substring(extension);
-                    string remainingMinusBrackets = path.Substring(0, firstBracket);
+                    string fileExtension = path.Substring(path.LastIndexOf("."));
+                    string remainingMinusBrackets = path.Substring(0, shortNameLength);
 
                     if (!File.Exists(remainingMinusBrackets + fileExtension))
                         File.Move(path, remainingMinusBrackets + fileExtension);
