@@ -17,7 +17,7 @@ namespace Choose_from_all_projects {
         private System.Windows.Forms.Button BTN_FBD_TargetDirectory;
         private System.Windows.Forms.FolderBrowserDialog FBD_TargetDirectory;
         private System.Windows.Forms.TextBox TB_FfmpegDirectory;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label LB_FfmpegDirectory;
         private System.Windows.Forms.FolderBrowserDialog FBD_FfmpegDirectory;
         private System.Windows.Forms.Button BTN_FBD_FfmpegDirectory;
         private System.Windows.Forms.Label LB_fileExtension;
@@ -56,7 +56,7 @@ namespace Choose_from_all_projects {
             BTN_FBD_TargetDirectory = new Button();
             FBD_TargetDirectory = new FolderBrowserDialog();
             TB_FfmpegDirectory = new TextBox();
-            label1 = new Label();
+            LB_FfmpegDirectory = new Label();
             FBD_FfmpegDirectory = new FolderBrowserDialog();
             BTN_FBD_FfmpegDirectory = new Button();
             LB_fileExtension = new Label();
@@ -134,14 +134,14 @@ namespace Choose_from_all_projects {
             TB_FfmpegDirectory.TabIndex = 8;
             TB_FfmpegDirectory.Text = "C:\\Tools\\Ffmpeg";
             // 
-            // label1
+            // LB_FfmpegDirectory
             // 
-            label1.AutoSize = true;
-            label1.Location = new Point(12, 114);
-            label1.Name = "label1";
-            label1.Size = new Size(87, 13);
-            label1.TabIndex = 9;
-            label1.Text = "Ffmpeg Directory";
+            LB_FfmpegDirectory.AutoSize = true;
+            LB_FfmpegDirectory.Location = new Point(12, 114);
+            LB_FfmpegDirectory.Name = "LB_FfmpegDirectory";
+            LB_FfmpegDirectory.Size = new Size(87, 13);
+            LB_FfmpegDirectory.TabIndex = 9;
+            LB_FfmpegDirectory.Text = "Ffmpeg Directory";
             // 
             // BTN_FBD_FfmpegDirectory
             // 
@@ -178,7 +178,7 @@ namespace Choose_from_all_projects {
             Controls.Add(TB_fileExtension);
             Controls.Add(LB_fileExtension);
             Controls.Add(BTN_FBD_FfmpegDirectory);
-            Controls.Add(label1);
+            Controls.Add(LB_FfmpegDirectory);
             Controls.Add(TB_FfmpegDirectory);
             Controls.Add(BTN_FBD_TargetDirectory);
             Controls.Add(TB_TargetDirectory);
